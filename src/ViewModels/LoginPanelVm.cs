@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using Welletec.Windows;
 using Welletec.Windows.Controls;
-using Welletec.Windows.Controls.Docking;
 using Welletec.Polynom.Api;
 using Welletec.Polynom.Tools;
 using Welletec.Polynom.Login.Resources;
