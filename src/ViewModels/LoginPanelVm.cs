@@ -58,10 +58,10 @@ namespace Welletec.Polynom.Login.ViewModels
 			// IconUri must be absolute; a null or relative value makes the Uri constructor throw.
 			LoginManager.TryOpenSession(ClientId, Title, new Uri(IconUri, UriKind.Absolute), SessionOptions.None, ClientType, out ISession mySession);
 
-			// A null session raises nothing. Session is never assigned here, so the names update
-			// only once a listener sets it.
+			// A null session, a cancelled login, keeps the current one and raises nothing.
 			if (mySession != null)
 			{
+				Session = mySession;
 				OnSessionChanged(mySession);
 			}
 		}
