@@ -21,7 +21,7 @@ namespace Welletec.Polynom.Login.Tests
             ServiceItemVm item;
             if (kind == "manual")
             {
-                item = new ServiceItemVm("10.0.0.5", "18470");
+                item = new ServiceItemVm("manual-server", "18470");
             }
             else
             {
