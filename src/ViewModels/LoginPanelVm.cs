@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Markup;
 using Welletec.Windows;
 using Welletec.Windows.Controls;
 using Welletec.Polynom.Api;
@@ -78,5 +75,5 @@ namespace Welletec.Polynom.Login.ViewModels
 		{
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
-	};
+	}
 }

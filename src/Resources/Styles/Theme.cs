@@ -27,7 +27,7 @@ namespace Welletec.Polynom.Login.Resources.Styles
                 // URI fails there, not in this constructor.
                 StylesInstance = new ThreadLocal<ResourceDictionary>(() => new ResourceDictionary()
                 {
-                    Source = new Uri("pack://application:,,,/Welletec.Polynom.Login;" + "Component/Resources/Styles/Styles.xaml", UriKind.Absolute)
+                    Source = new Uri("pack://application:,,,/Welletec.Polynom.Login;Component/Resources/Styles/Styles.xaml", UriKind.Absolute)
                 });
             }
             catch (Exception ex)
