@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
@@ -107,7 +108,7 @@ namespace Welletec.Polynom.Login.ViewModels
         }
 
         /// <summary>
-        /// Сообщение иивормации
+        /// Сообщение информации
         /// </summary>
         public string InfoMessage
         {
@@ -138,7 +139,7 @@ namespace Welletec.Polynom.Login.ViewModels
         public string LoginCancel { get { return LoginResources.UiStrings.Login_Cancel; } }
 
         /// <summary>
-        /// Видимость сообщения иивормации
+        /// Видимость сообщения информации
         /// </summary>
         public Visibility InfoMessageVisibility
         {
@@ -309,7 +310,7 @@ namespace Welletec.Polynom.Login.ViewModels
                     string port = value?.Trim();
                     if (!string.IsNullOrEmpty(port) && regex.Match(port).Success)
                     {
-                        if (Convert.ToInt32(port) > 65535)
+                        if (Convert.ToInt32(port) > IPEndPoint.MaxPort)
                         {
                             throw new Exception(ErrorStrings.Login_PortValue);
                         }
